@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace JetBrains.Timeline.EventLog.Converter.Events.ManifestBased.Microsoft_Diagnostics_DiagnosticSource_Parsed.V16
+{
+  /// <summary>
+  /// Connection closing.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential, Pack = 1)]
+  public struct MicrosoftSqlClientSqlConnectionClosingId25V1
+  {
+    public string ConnectionId;
+  }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace JetBrains.Timeline.EventLog.Converter.Events.ManifestBased.Microsoft_Diagnostics_DiagnosticSource_Parsed.V16
+{
+  /// <summary>
+  /// Version 2 puts OperationId first.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential, Pack = 1)]
+  public struct MicrosoftSqlClientSqlConnectionOpenErrorId43V2
+  {
+    public string OperationId;
+    public string ConnectionId;
+  }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace JetBrains.Timeline.EventLog.Converter.Events.ManifestBased.Microsoft_Windows_DotNETRuntime.V16
+{
+  /// <summary>
+  /// Heap statistics, base version. Packed size is 10 × 8 + 3 × 4 = 92 bytes.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential, Pack = 1)]
+  public struct GarbageCollectionGCHeapStatsId18
+  {
+    /// <summary>
+    /// Size and promoted pairs alternate per generation from 0 to 3. Keep the pairs interleaved to
+    /// match the payload.
+    /// </summary>
+    public UInt64 GenerationSize0;
+    public UInt64 TotalPromotedSize0;
+    public UInt64 GenerationSize1;
+    public UInt64 TotalPromotedSize1;
+    public UInt64 GenerationSize2;
+    public UInt64 TotalPromotedSize2;
+    public UInt64 GenerationSize3;
+    public UInt64 TotalPromotedSize3;
+    public UInt64 FinalizationPromotedSize;
+    public UInt64 FinalizationPromotedCount;
+    public UInt32 PinnedObjectCount;
+    public UInt32 SinkBlockCount;
+    public UInt32 GCHandleCount;
+  }
+}

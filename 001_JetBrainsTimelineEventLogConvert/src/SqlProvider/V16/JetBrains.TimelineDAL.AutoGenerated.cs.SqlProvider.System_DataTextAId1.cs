@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace JetBrains.Timeline.EventLog.Converter.Events.ManifestBased.SqlProvider.V16
+{
+  /// <summary>
+  /// Message string for the A form.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential, Pack = 1)]
+  public struct System_DataTextAId1
+  {
+    public string msgStr;
+  }
+}
