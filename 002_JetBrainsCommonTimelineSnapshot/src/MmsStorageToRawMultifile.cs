@@ -70,6 +70,7 @@ namespace JetBrains.Common.Timeline.Snapshot
         TimelineSectionTypes.CS_TL_DIALOGS_BLOCK,
         TimelineSectionTypes.CS_INFO_END_TIME,
         TimelineSectionTypes.CS_INFO,
+        TimelineSectionTypes.CS_INFO_POST_ENV,
         TimelineSectionTypes.CS_TL_FUNCTION_PERF_COUNTER_BLOCK,
         TimelineSectionTypes.CS_SYMINFO_V2,
         TimelineSectionTypes.CS_TL_STATISTICS_BLOCK,
