@@ -62,6 +62,14 @@ namespace JetBrains.Common.Timeline.Snapshot.Tests
         new PostEnvironmentSection(DateTime.UtcNow));
 
       Assert.Equal(storageEnvironment, Assert.Single(snapshot).Value.Content);
+
+      var chunkEnvironment = Bytes(8, 70);
+      var chunk0 = myFolder.WriteStorage("streamed.mms.chunk.0", (TimelineSectionTypes.CS_INFO_POST_ENV, 0, NoHeader, chunkEnvironment));
+      storage = myFolder.WriteStorage("streamed.mms", (TimelineSectionTypes.CS_TL2, 0, NoHeader, Bytes(8, 1)));
+
+      snapshot = myFolder.ConvertStreaming(storage, new[] { chunk0 }, 1, null, new PostEnvironmentSection(DateTime.UtcNow));
+
+      Assert.Equal(chunkEnvironment, snapshot[TimelineSectionTypes.CS_INFO_POST_ENV].Content);
     }
 
     [Fact]

@@ -178,9 +178,9 @@ namespace JetBrains.Common.Timeline.Snapshot
 
         if (postEnvironmentSection != null)
         {
-          // A post-run environment section is added only when the storage has none, so the index
-          // never holds two of them.
-          var missingPostEnvironment = sections.All(s => (ushort)s.Type != (ushort)TimelineSectionTypes.CS_INFO_POST_ENV);
+          // A post-run environment section is added only when neither the storage nor its chunks
+          // have one, so the index never holds two of them.
+          var missingPostEnvironment = sections.Concat(chunkStorages.SelectMany(cs => cs.Sections(stageLifetime))).All(s => (ushort)s.Type != (ushort)TimelineSectionTypes.CS_INFO_POST_ENV);
           if (missingPostEnvironment)
           {
             EnsureSectionAdded(TimelineSectionTypes.CS_INFO_POST_ENV, 0, 8, writer =>
