@@ -146,8 +146,7 @@ namespace JetBrains.Common.Timeline.Snapshot
             }
 
             // This holds every section type seen in the persistent storage or in any chunk. It is
-            // used only as the progress total, so it can be larger than the number of sections
-            // actually copied.
+            // the progress total, so it can be larger than the number of sections actually copied.
             var allKnownSections = sections
           .Select(static s => (TimelineSectionTypes)(ushort)s.Type)
           .Union(
@@ -180,7 +179,7 @@ namespace JetBrains.Common.Timeline.Snapshot
         {
           // A post-run environment section is added only when neither the storage nor its chunks
           // have one, so the index never holds two of them.
-          var missingPostEnvironment = sections.Concat(chunkStorages.SelectMany(cs => cs.Sections(stageLifetime))).All(s => (ushort)s.Type != (ushort)TimelineSectionTypes.CS_INFO_POST_ENV);
+          var missingPostEnvironment = !allKnownSections.Contains(TimelineSectionTypes.CS_INFO_POST_ENV);
           if (missingPostEnvironment)
           {
             EnsureSectionAdded(TimelineSectionTypes.CS_INFO_POST_ENV, 0, 8, writer =>
