@@ -604,14 +604,14 @@ namespace JetBrains.Common.Timeline.Snapshot
       var temp = new TItem[4096];
       var buff = new byte[temp.Length * Unsafe.SizeOf<TItem>()];
 
-      var keepChanging = 0;
+      var itemsWritten = 0;
 
       for (var i = 0; i < count;)
       {
         lifetime.ThrowIfNotAlive();
 
-        var toWrite = Math.Min(temp.Length, count - keepChanging);
-        keepChanging += toWrite;
+        var toWrite = Math.Min(temp.Length, count - itemsWritten);
+        itemsWritten += toWrite;
 
         var bytesToWrite = toWrite * Unsafe.SizeOf<TItem>();
 
