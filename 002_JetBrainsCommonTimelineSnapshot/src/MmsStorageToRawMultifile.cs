@@ -327,8 +327,7 @@ namespace JetBrains.Common.Timeline.Snapshot
           using var sectionLifetimeDefinition = new TransientLifetime(stageLifetime);
           using var progress = snapshotProgress.CreateSubProgress(1);
           {
-            var type = section.Type;
-            var sectionType = (TimelineSectionTypes)(ushort)type;
+            var sectionType = (TimelineSectionTypes)(ushort)section.Type;
             var version = section.Version;
 
             var i = Interlocked.Increment(ref sectionIndex);
