@@ -182,7 +182,7 @@ namespace JetBrains.Common.Timeline.Snapshot
           var missingPostEnvironment = !allKnownSections.Contains(TimelineSectionTypes.CS_INFO_POST_ENV);
           if (missingPostEnvironment)
           {
-            EnsureSectionAdded(TimelineSectionTypes.CS_INFO_POST_ENV, 0, 8, writer =>
+            EnsureSectionAdded(TimelineSectionTypes.CS_INFO_POST_ENV, 0, sizeof(long), writer =>
             {
               PostEnvironmentSectionWriter.WriteSection(postEnvironmentSection, writer);
             });
