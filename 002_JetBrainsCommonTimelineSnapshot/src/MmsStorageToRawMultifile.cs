@@ -731,7 +731,7 @@ namespace JetBrains.Common.Timeline.Snapshot
         return chunkIndex;
       }
 
-      var result = directory.GetChildFiles(0, $"{baseNamePrefix}*").OrderBy(ParseChunkIndex).ToArray();
+      var result = directory.GetChildFiles(SearchOption.TopDirectoryOnly, $"{baseNamePrefix}*").OrderBy(ParseChunkIndex).ToArray();
       ourLog.Verbose("Discovered {0} chunk storages for {1}", result.Length, indexFilePath);
 
       // maxIndex comes from the last file after sorting, or is -1 when no chunk files exist.
