@@ -117,42 +117,42 @@ namespace JetBrains.Common.Timeline.Snapshot
 
         var sectionsBag = new ConcurrentBag<Section>();
 
-            void EnsureSectionAdded(TimelineSectionTypes type, ushort version, long expectedSize, Action<BinaryWriter> write)
+        void EnsureSectionAdded(TimelineSectionTypes type, ushort version, long expectedSize, Action<BinaryWriter> write)
+        {
+          // Marker sections and data sections share one counter. Every file gets a distinct
+          // number, even under Parallel.ForEach in Convert. The number is cast to ushort, so
+          // it must stay below 65536.
+          var i = Interlocked.Increment(ref sectionIndex);
+          long length;
+          using (var os = outputIndexFile.GetSatteliteFileName((ushort)i).OpenFileForWritingExclusive())
+          {
+            using (var writer = new BinaryWriter(os))
             {
-              // Marker sections and data sections share one counter. Every file gets a distinct
-              // number, even under Parallel.ForEach in Convert. The number is cast to ushort, so
-              // it must stay below 65536.
-              var i = Interlocked.Increment(ref sectionIndex);
-              long length;
-              using (var os = outputIndexFile.GetSatteliteFileName((ushort)i).OpenFileForWritingExclusive())
-              {
-                using (var writer = new BinaryWriter(os))
-                {
-                  write(writer);
+              write(writer);
 
-                  writer.Flush();
-                  length = os.Position;
-                }
-              }
-
-              // A size mismatch is only logged. The file is still written and indexed with its
-              // real length.
-              if (length != expectedSize)
-              {
-                ourLog.Error($"Unexpected section size for section {type}. Expected {expectedSize}, but was {length}");
-              }
-
-              sectionsBag.Add(new Section((ushort)type, version, length, (ushort)i));
+              writer.Flush();
+              length = os.Position;
             }
+          }
 
-            // This holds every section type seen in the persistent storage or in any chunk. It is
-            // the progress total, so it can be larger than the number of sections actually copied.
-            var allKnownSections = sections
+          // A size mismatch is only logged. The file is still written and indexed with its
+          // real length.
+          if (length != expectedSize)
+          {
+            ourLog.Error($"Unexpected section size for section {type}. Expected {expectedSize}, but was {length}");
+          }
+
+          sectionsBag.Add(new Section((ushort)type, version, length, (ushort)i));
+        }
+
+        // This holds every section type seen in the persistent storage or in any chunk. It is
+        // the progress total, so it can be larger than the number of sections actually copied.
+        var allKnownSections = sections
           .Select(static s => (TimelineSectionTypes)(ushort)s.Type)
           .Union(
-             chunkStorages
-               .SelectMany(cs => cs.Sections(stageLifetime))
-               .Select(static s => (TimelineSectionTypes)(ushort)s.Type))
+            chunkStorages
+              .SelectMany(cs => cs.Sections(stageLifetime))
+              .Select(static s => (TimelineSectionTypes)(ushort)s.Type))
           .Distinct()
           .ToArray();
 
